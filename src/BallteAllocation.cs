@@ -1503,18 +1503,14 @@ public class BallteAllocation : MonoBehaviour
                     Description.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "升级效果：初始怒气 +5" : "Upgrade effect ：Initial Fury +5";
                     break;
                 case 2:
-                    // Only the in-memory BaseFury changes in this case; the call that follows
-                    // saves MaxOil.
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 case 3:
-                    // Only the in-memory Acceleration changes in this case; the call that follows
-                    // saves MaxOil.
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -1526,13 +1522,13 @@ public class BallteAllocation : MonoBehaviour
                     break;
                 case 5:
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 case 6:
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -1544,13 +1540,13 @@ public class BallteAllocation : MonoBehaviour
                     break;
                 case 8:
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 case 9:
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -1624,13 +1620,13 @@ public class BallteAllocation : MonoBehaviour
                     // The first purchase clears the lock overlay.
                     role3Lock.SetActive(false);
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 case 2:
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -1642,13 +1638,13 @@ public class BallteAllocation : MonoBehaviour
                     break;
                 case 4:
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 case 5:
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -1660,13 +1656,13 @@ public class BallteAllocation : MonoBehaviour
                     break;
                 case 7:
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 case 8:
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -1680,7 +1676,7 @@ public class BallteAllocation : MonoBehaviour
                 // not Max Oil.
                 case 10:
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "已达到最高等级" : "You've just reached the highest level.";
                     break;
@@ -1745,7 +1741,7 @@ public class BallteAllocation : MonoBehaviour
                     // The first purchase clears the lock overlay.
                     role4Lock.SetActive(false);
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -1757,13 +1753,13 @@ public class BallteAllocation : MonoBehaviour
                     break;
                 case 3:
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 case 4:
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -1775,13 +1771,13 @@ public class BallteAllocation : MonoBehaviour
                     break;
                 case 6:
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 case 7:
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -1793,14 +1789,14 @@ public class BallteAllocation : MonoBehaviour
                     break;
                 case 9:
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 // At level 10 the cycle lands on acceleration for driver 4.
                 case 10:
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "已达到最高等级" : "You've just reached the highest level.";
                     break;
@@ -2211,13 +2207,13 @@ public class BallteAllocation : MonoBehaviour
                     break;
                 case 2:
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury: "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 case 3:
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -2229,13 +2225,13 @@ public class BallteAllocation : MonoBehaviour
                     break;
                 case 5:
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 case 6:
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -2247,13 +2243,13 @@ public class BallteAllocation : MonoBehaviour
                     break;
                 case 8:
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 case 9:
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -2326,13 +2322,13 @@ public class BallteAllocation : MonoBehaviour
                 case 1:
                     car3Lock.SetActive(false);
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 case 2:
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -2344,13 +2340,13 @@ public class BallteAllocation : MonoBehaviour
                     break;
                 case 4:
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 case 5:
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -2362,13 +2358,13 @@ public class BallteAllocation : MonoBehaviour
                     break;
                 case 7:
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 case 8:
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -2380,7 +2376,7 @@ public class BallteAllocation : MonoBehaviour
                     break;
                 case 10:
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "已达到最高等级" : "You've just reached the highest level.";
                     break;
@@ -2445,7 +2441,7 @@ public class BallteAllocation : MonoBehaviour
                 case 1:
                     car4Lock.SetActive(false);
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -2457,13 +2453,13 @@ public class BallteAllocation : MonoBehaviour
                     break;
                 case 3:
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 case 4:
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -2475,13 +2471,13 @@ public class BallteAllocation : MonoBehaviour
                     break;
                 case 6:
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 case 7:
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "升级效果：油量上限 +10" : "Upgrade effect ：Max Oil +10";
                     break;
@@ -2493,13 +2489,13 @@ public class BallteAllocation : MonoBehaviour
                     break;
                 case 9:
                     GameFirstPage._intance.BaseFury += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateBaseFury(GameFirstPage._intance.BaseFury);
                     BaseFury.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "初始怒气： " + GameFirstPage._intance.BaseFury : "Initial Fury: " + GameFirstPage._intance.BaseFury;
                     Description.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "升级效果：加速度 +5" : "Upgrade effect ：Acceleration +5";
                     break;
                 case 10:
                     GameFirstPage._intance.Acceleration += 5;
-                    GameFirstPage._intance.UpdateMaxOil(GameFirstPage._intance.MaxOil);
+                    GameFirstPage._intance.UpdateAcceleration(GameFirstPage._intance.Acceleration);
                     Acceleration.GetComponent<Text>().text = GameFirstPage._intance.languageType == 1 ? "加速度： " + GameFirstPage._intance.Acceleration : "Acceleration: " + GameFirstPage._intance.Acceleration;
                     Description.GetComponent<Text>().text =GameFirstPage._intance.languageType == 1 ? "已达到最高等级" : "You've just reached the highest level.";
                     break;

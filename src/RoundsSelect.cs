@@ -363,11 +363,9 @@ public class RoundsSelect : MonoBehaviour
 				round3ClearEn.SetActive(false);
 			}
 
-			// The bonus numbers differ between the Chinese and English texts here (160/180/200
-			// against 150/165/180), unlike the easy and normal tiers.
-			gold1Text.GetComponent<Text>().text = (GameFirstPage._intance.languageType == 1) ? "通关奖励：" + 160 : "Bonus:  " + 150;
-			gold2Text.GetComponent<Text>().text = (GameFirstPage._intance.languageType == 1) ? "通关奖励：" + 180 : "Bonus:  " + 165;
-			gold3Text.GetComponent<Text>().text = (GameFirstPage._intance.languageType == 1) ? "通关奖励：" + 200 : "Bonus:  " + 180;
+			gold1Text.GetComponent<Text>().text = (GameFirstPage._intance.languageType == 1) ? "通关奖励：" + 160 : "Bonus:  " + 160;
+			gold2Text.GetComponent<Text>().text = (GameFirstPage._intance.languageType == 1) ? "通关奖励：" + 180 : "Bonus:  " + 180;
+			gold3Text.GetComponent<Text>().text = (GameFirstPage._intance.languageType == 1) ? "通关奖励：" + 200 : "Bonus:  " + 200;
 			selectedRound = 3;
 		}
 	}

@@ -81,6 +81,7 @@ namespace UnityEngine
 	public static class Random
 	{
 		internal static System.Random rng = new System.Random ();
+		public static void InitState (int seed) { rng = new System.Random (seed); }
 		/// <summary>Integer form: max excluded (min when max <= min).</summary>
 		public static int Range (int min, int max) { return max <= min ? min : rng.Next (min, max); }
 		/// <summary>Float form: max included.</summary>
@@ -183,6 +184,7 @@ namespace UnityEngine
 	public class Object
 	{
 		public string name;
+		public override string ToString () { return name; }
 
 		public static T Instantiate<T> (T original) where T : Object { return (T)Engine.Clone (original, null); }
 		public static T Instantiate<T> (T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Engine.Clone (original, position); }
@@ -410,6 +412,12 @@ namespace UnityEngine
 
 		public static IEnumerable<GameObject> Objects { get { return objects.Where (o => !o.destroyed); } }
 
+		/// <summary>The live components of a type, active or not, in creation order (adds none).</summary>
+		public static IEnumerable<Component> Components (Type type)
+		{
+			return Objects.SelectMany (o => o.components).Where (c => type.IsInstanceOfType (c));
+		}
+
 		public static void Log (string line) { Lines.Add (line); Output.WriteLine (line); }
 
 		/// <summary>Clears the world and the engine's state (a fresh start, as for each test).</summary>
@@ -548,8 +556,10 @@ namespace UnityEngine
 			}
 			touching = now;
 			foreach (var (a, b) in entered) {
-				if (!a.gameObject.destroyed) a.gameObject.SendMessage ("OnTriggerEnter2D", b);
-				if (!b.gameObject.destroyed) b.gameObject.SendMessage ("OnTriggerEnter2D", a);
+				// A collider disabled by an earlier contact of this step takes part in no more.
+				if (!a.enabled || !b.enabled) continue;
+				a.gameObject.SendMessage ("OnTriggerEnter2D", b);
+				b.gameObject.SendMessage ("OnTriggerEnter2D", a);
 			}
 		}
 

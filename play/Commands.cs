@@ -115,7 +115,7 @@ public class Commands
 			if (text.enabled && text.gameObject.activeInHierarchy) output.WriteLine (text.gameObject.name + ": " + text.text);
 	}
 
-	/// <summary>The object's member, else the one of the class's static instance.</summary>
+	/// <summary>The object's member (a dotted path reads on), else the one of the class's static instance.</summary>
 	void Print (string target)
 	{
 		string[] parts = target.Split ('.');
@@ -133,6 +133,11 @@ public class Commands
 			if (owner == null) throw new ArgumentException ("no " + parts [0] + " to read");
 		}
 		object value = member is FieldInfo ? ((FieldInfo)member).GetValue (owner) : ((PropertyInfo)member).GetValue (owner);
+		foreach (string part in parts.Skip (2)) {
+			member = value == null ? null : value.GetType ().GetMember (part, All).FirstOrDefault ();
+			if (member == null) throw new ArgumentException ("no member " + target);
+			value = member is FieldInfo ? ((FieldInfo)member).GetValue (value) : ((PropertyInfo)member).GetValue (value);
+		}
 		output.WriteLine (target + " = " + Convert.ToString (value, CultureInfo.InvariantCulture));
 	}
 }

@@ -58,6 +58,9 @@ public class StartSceneTests
 		Assert.False (PlayerBattleShow._intance.car1Part1.activeSelf);
 		s.Do ("tap BallteAllocation.OnCloseButton");
 		Assert.True (s.Shown ("goldText"));
+		Assert.True (GameFirstPage._intance.tips.activeSelf);
+		s.Do ("wait 3.1");
+		Assert.False (GameFirstPage._intance.tips.activeSelf);
 
 		new Session (prefsFile: s.prefs);
 		GameFirstPage page = GameFirstPage._intance;
@@ -173,5 +176,15 @@ public class StartSceneTests
 		Assert.Contains ("[umeng] start level your level name", s.Do ("gui StartLevel"));
 		Assert.Contains ("[umeng] finish level your level name", s.Do ("gui FinishLevel"));
 		Assert.DoesNotContain ("[umeng]", s.Do ("wait 0.1"));
+	}
+
+	[Fact]
+	public void TheHostSaysWhatItCannotDoAndGoesOn ()
+	{
+		Session s = new Session ();
+		Assert.StartsWith ("can't do that: tap GameFirstPage.Nothing", s.Do ("tap GameFirstPage.Nothing"));
+		Assert.StartsWith ("can't do that: drag 1 0 1 (no joystick", s.Do ("drag 1 0 1"));
+		Assert.StartsWith ("unknown command: jump", s.Do ("jump"));
+		Assert.Equal ("GameFirstPage.goldText.activeSelf = True\n", s.Do ("print GameFirstPage.goldText.activeSelf").Replace ("\r", ""));
 	}
 }

@@ -35,8 +35,8 @@ public class Commands
 			case "quit": return false;
 			default: output.WriteLine ("unknown command: " + words [0] + " (wait, tap, open, key, drag, release, gui, pause, resume, screen, print, quit)"); break;
 			}
-		} catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException) {
-			output.WriteLine ("can't do that: " + line.Trim () + " (" + e.Message + ")");
+		} catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException || e is TargetInvocationException) {
+			output.WriteLine ("can't do that: " + line.Trim () + " (" + (e.InnerException ?? e).Message + ")");
 		}
 		return !Engine.QuitRequested;
 	}

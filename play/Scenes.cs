@@ -100,9 +100,8 @@ public static class Scenes
 	static void FillScene ()
 	{
 		prefabs = new Dictionary<string, GameObject> ();
-		foreach (GameObject o in Engine.Objects.ToArray ())
-			foreach (Component script in Engine.Components (typeof (MonoBehaviour)).Where (c => c.gameObject == o).ToArray ())
-				Fill (script, true);
+		foreach (Component script in Engine.Components (typeof (MonoBehaviour)).ToArray ())
+			Fill (script, true);
 	}
 
 	/// <summary>Gives every unset inspector field of the script a blank placeholder or a prefab.</summary>

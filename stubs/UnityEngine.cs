@@ -478,8 +478,7 @@ namespace UnityEngine
 			}
 			float dt = Time.deltaTime;
 			if (dt > 0) Physics (dt);
-			foreach (MonoBehaviour m in Scripts ().ToArray ())
-				if (m.started && m.enabled && m.gameObject.activeInHierarchy && !m.gameObject.destroyed) Call (m, "Update", null);
+			CallRunning ("Update");
 			foreach (Timer t in timers.ToArray ()) {
 				t.time -= dt;
 				if (t.time > 0 || !timers.Contains (t)) continue;
@@ -488,8 +487,7 @@ namespace UnityEngine
 				if (t.destroy) { if (!pendingDestroy.Contains (t.target)) pendingDestroy.Add (t.target); }
 				else Call (t.script, t.method, null);
 			}
-			foreach (MonoBehaviour m in Scripts ().ToArray ())
-				if (m.started && m.enabled && m.gameObject.activeInHierarchy && !m.gameObject.destroyed) Call (m, "OnGUI", null);
+			CallRunning ("OnGUI");
 			ClickedLabel = null;
 			foreach (GameObject o in pendingDestroy.ToArray ()) DestroyNow (o);
 			pendingDestroy.Clear ();
@@ -511,6 +509,13 @@ namespace UnityEngine
 		public static void Broadcast (string methodName, object value)
 		{
 			foreach (MonoBehaviour m in Scripts ().ToArray ()) Call (m, methodName, value);
+		}
+
+		/// <summary>Calls the method on every started, enabled script of an active object.</summary>
+		static void CallRunning (string methodName)
+		{
+			foreach (MonoBehaviour m in Scripts ().ToArray ())
+				if (m.started && m.enabled && m.gameObject.activeInHierarchy && !m.gameObject.destroyed) Call (m, methodName, null);
 		}
 
 		static IEnumerable<MonoBehaviour> Scripts ()

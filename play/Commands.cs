@@ -83,6 +83,7 @@ public class Commands
 	{
 		KeyCode key = (KeyCode)Enum.Parse (typeof (KeyCode), name, true);
 		Engine.Keys.Add (key);
+		Engine.KeysDown.Add (key);
 		Engine.Run (seconds);
 		Engine.Keys.Remove (key);
 	}

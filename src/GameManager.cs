@@ -120,6 +120,7 @@ public class GameManager : MonoBehaviour {
 			musicButton.GetComponent<Image> ().sprite = buttonSprite [3];
 		} else {
 			musicButton.GetComponent<Image> ().sprite = buttonSprite [2];
+			isPlayButtonSound = false;
 		}
 
 		//添加背景
@@ -243,17 +244,16 @@ public class GameManager : MonoBehaviour {
 		
 	void Update () {
 		//根据按键触发退出
-		if (Input.GetKey (KeyCode.Escape)) {
-			// Counts frames the key is held, not separate presses, so holding Escape for two
-			// frames already reaches 2 and quits.
+		if (Input.GetKeyDown (KeyCode.Escape)) {
+			// Counts separate presses: holding the key counts once, so a second press quits.
 			EscapeNum += 1;
 			EscapeTime -= Time.deltaTime;
 			if (EscapeNum == 2) {
 				Application.Quit ();
 			}
 		}
-		// EscapeTime only counts down while Escape is held. When it reaches 0 the press count
-		// resets and the window goes back to 15 seconds.
+		// EscapeTime only counts down on the frames Escape is pressed. When it reaches 0 the press
+		// count resets and the window goes back to 15 seconds.
 		if (EscapeTime <= 0) {
 			EscapeTime = 15f;
 			EscapeNum = 0;
@@ -292,7 +292,7 @@ public class GameManager : MonoBehaviour {
 			}
 		}
 		if (GameState == GAMESTATE_ChoicePAUSE) {
-			scoreText.GetComponent<Text> ().text = "Score:"+score;
+			scoreText.GetComponent<Text> ().text = GameFirstPage._intance.languageType == 1 ? "分数:"+score : "Score:"+score;
 			// isShowed stops Record running more than once per stop. Revive clears it so the next
 			// stop shows the menu again.
 			if (!isShowed) {

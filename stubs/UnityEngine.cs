@@ -93,6 +93,8 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static bool GetKey (KeyCode key) { return Engine.Keys.Contains (key); }
+		/// <summary>True on the first frame of a key command's hold only.</summary>
+		public static bool GetKeyDown (KeyCode key) { return Engine.KeysDown.Contains (key); }
 		public static float GetAxis (string axisName) { return axisName == "Mouse X" ? Engine.MouseX : axisName == "Mouse Y" ? Engine.MouseY : 0f; }
 	}
 
@@ -386,6 +388,7 @@ namespace UnityEngine
 		public const float FrameTime = 1f / 60f;
 		public static readonly List<Action> Scenes = new List<Action> ();
 		public static readonly HashSet<KeyCode> Keys = new HashSet<KeyCode> ();
+		public static readonly HashSet<KeyCode> KeysDown = new HashSet<KeyCode> ();
 		public static float MouseX, MouseY;
 		public static string ClickedLabel;
 		public static bool QuitRequested;
@@ -418,7 +421,7 @@ namespace UnityEngine
 		{
 			foreach (GameObject o in objects) o.destroyed = true;
 			objects.Clear (); pendingDestroy.Clear (); timers.Clear (); touching.Clear ();
-			Keys.Clear (); MouseX = MouseY = 0; ClickedLabel = null; QuitRequested = false;
+			Keys.Clear (); KeysDown.Clear (); MouseX = MouseY = 0; ClickedLabel = null; QuitRequested = false;
 			Lines.Clear (); Errors.Clear (); Time.timeScale = 1f; pendingScene = -1; ActiveScene = -1;
 		}
 
@@ -489,6 +492,7 @@ namespace UnityEngine
 			}
 			CallRunning ("OnGUI");
 			ClickedLabel = null;
+			KeysDown.Clear ();
 			foreach (GameObject o in pendingDestroy.ToArray ()) DestroyNow (o);
 			pendingDestroy.Clear ();
 			if (pendingScene >= 0) {

@@ -273,6 +273,7 @@ public class RoundTests
 		Assert.NotSame (round, GameManager._intance);
 		Assert.Equal (1, Engine.ActiveScene);
 
+		s.Do ("wait 0.1", "key Escape 0.05");
 		Assert.False (Engine.QuitRequested);
 		s.Do ("key Escape 0.05");
 		Assert.True (Engine.QuitRequested);

@@ -91,11 +91,10 @@ public class PlayerBattleShow : MonoBehaviour {
 		changeInterval = 2f;
 	}
 	void Update () {
-		// Jitter is added to the current position each frame, not to CarOriginalPosition, so the
-		// car drifts as a random walk; each frame moves it by at most 0.005 on x and y, and only
-		// RoleInitial resets it.
-		transform.position = new Vector3(transform.position.x + Random.Range(-0.005f,0.005f),
-		                                 transform.position.y + Random.Range(-0.005f,0.005f),
+		// Jitter is added to CarOriginalPosition each frame, so the car shakes in place by at most
+		// 0.005 on x and y.
+		transform.position = new Vector3(CarOriginalPosition.x + Random.Range(-0.005f,0.005f),
+		                                 CarOriginalPosition.y + Random.Range(-0.005f,0.005f),
 		                                 transform.position.z);
 		// Each effect stays on while its timer is above zero; setting burningTime, chargingTime or
 		// shieldTime from outside is enough to show that effect for that many seconds.

@@ -126,8 +126,8 @@ public class PlayerShow : MonoBehaviour {
     void Update()
     {
         //汽车震动
-        transform.position = new Vector3(transform.position.x + Random.Range(-0.005f, 0.005f), 
-                                        transform.position.y + Random.Range(-0.005f, 0.005f), 
+        transform.position = new Vector3(CarOriginalPosition.x + Random.Range(-0.005f, 0.005f), 
+                                        CarOriginalPosition.y + Random.Range(-0.005f, 0.005f), 
                                         transform.position.z);
         //判断状态，改变对应的状态物体
         if (burningTime > 0)

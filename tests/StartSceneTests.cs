@@ -20,6 +20,10 @@ public class StartSceneTests
 		Vector3 before = show.transform.position;
 		s.Do ("wait 2.2");
 		Assert.NotEqual (before, show.transform.position);
+		// The showcase car shakes in place, however long the page stays open.
+		s.Do ("wait 3");
+		Assert.InRange (show.transform.position.x - show.CarOriginalPosition.x, -0.0051f, 0.0051f);
+		Assert.InRange (show.transform.position.y - show.CarOriginalPosition.y, -0.0051f, 0.0051f);
 		Assert.True (show.car1whee1.GetComponent<Animator> ().parameters.ContainsKey ("direction"));
 
 		GameObject music = GameObject.FindGameObjectWithTag ("Sound");
@@ -40,6 +44,11 @@ public class StartSceneTests
 		s.Do ("open BallteAllocation");
 		Assert.False (s.Shown ("goldText"));
 		Assert.Equal ("Max Oil: 100", s.Screen () ["MaxOil"]);
+		// The preview car shakes in place too.
+		s.Do ("wait 3");
+		PlayerBattleShow preview = PlayerBattleShow._intance;
+		Assert.InRange (preview.transform.position.x - preview.CarOriginalPosition.x, -0.0051f, 0.0051f);
+		Assert.InRange (preview.transform.position.y - preview.CarOriginalPosition.y, -0.0051f, 0.0051f);
 		// Driver 1 from level 1 to 5: 1000 + 1500 + 2000 + 3000 (lv 4 pays Max(0,1)*500 extra).
 		s.Do ("tap BallteAllocation.OnRole1UpButtonClick", "tap BallteAllocation.OnRole1UpButtonClick",
 			"tap BallteAllocation.OnRole1UpButtonClick", "tap BallteAllocation.OnRole1UpButtonClick");

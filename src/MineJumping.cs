@@ -22,6 +22,7 @@ public class MineJumping : MonoBehaviour {
 	}
 
 	void Update () {
+		transform.Translate (Vector3.left * GameManager._intance.speed * Time.deltaTime);
 	}
 	void OnTriggerEnter2D(Collider2D other){
 		if (GameManager._intance.GameState == (GameManager.GAMESTATE_ChoicePAUSE)) {

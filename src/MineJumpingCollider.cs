@@ -10,7 +10,7 @@ public class MineJumpingCollider : MonoBehaviour {
 	}
 	
 	void Update () {
-		
+		transform.Translate (Vector3.left * GameManager._intance.speed * Time.deltaTime);
 	}
 	void OnTriggerEnter2D(Collider2D other){
 		if (GameManager._intance.GameState == (GameManager.GAMESTATE_ChoicePAUSE)) {

@@ -50,6 +50,11 @@ public class RoundTests
 		float x = scenery.transform.position.x;
 		s.Do ("wait 0.5");
 		Assert.InRange (x - scenery.transform.position.x, 5.8f, 6.2f);
+
+		// A jumping mine scrolls with the shadow it lands on.
+		GameObject mine = (GameObject)UnityEngine.Object.Instantiate (SpawnElement._instance.mineJumping, new Vector3 (12, 3, 0), Quaternion.identity);
+		s.Do ("wait 1.5");
+		Assert.InRange (mine.transform.position.x - mine.GetComponent<MineJumping> ().go1.transform.position.x, -0.5f, 0.5f);
 	}
 
 	[Fact]

@@ -10,8 +10,8 @@ public class HpBox : MonoBehaviour {
 
 
 	void Start () {
-		// FindGameObjectWithTag returns only the first match, so with several boxes present they
-		// would share one shadow.
+		// FindGameObjectWithTag returns only the first match, which with several boxes present may
+		// be another box's shadow; landing replaces it with the box's own.
 		HpBoxShadow = GameObject.FindGameObjectWithTag ("HpBoxShadow");
 		isGround = false;
 	}
@@ -37,6 +37,7 @@ public class HpBox : MonoBehaviour {
 			GetComponent<Rigidbody2D> ().gravityScale = 0f;
 			GetComponent<Rigidbody2D> ().velocity = new Vector2 (0f, 0f);
 			other.gameObject.GetComponent<Rigidbody2D> ().velocity = new Vector2 (0f, 0f);
+			HpBoxShadow = other.gameObject;
 			isGround = true;
 		}
 		if(other.tag == "Player"){

@@ -104,6 +104,16 @@ public class RoundTests
 		s.Do ("wait 0.05");
 		Assert.InRange (car.hpCurrent - hp, 19.8f, 20f);
 		Assert.Equal ("Oil+20", s.Screen () ["hintAddOil"]);
+
+		// With two friend planes' boxes out, the second one lands on and scrolls with its own shadow.
+		UnityEngine.Object.Instantiate (spawn.friendPlane);
+		s.Do ("wait 1.5");
+		UnityEngine.Object.Instantiate (spawn.friendPlane);
+		s.Do ("wait 3");
+		var objects = Engine.Objects.ToList ();
+		GameObject box = Engine.Components (typeof (HpBox)).Last ().gameObject, shadow = objects [objects.IndexOf (box) + 1];
+		Assert.Equal ("HpBoxShadow", shadow.tag);
+		Assert.InRange (box.transform.position.x - shadow.transform.position.x, -0.5f, 0.5f);
 	}
 
 	[Fact]

@@ -25,6 +25,7 @@ public class VungleVideo : MonoBehaviour
         _intance = this;
         Vungle.init("YOUR_ANDROID_APP_ID", "YOUR_IOS_APP_ID", "Test_Windows");
         rewardId = 0;
+        initializeEventHandlers();
     }
 	
 	// Update is called once per frame
@@ -52,10 +53,6 @@ public class VungleVideo : MonoBehaviour
         {
             rewardId = 1;
             Vungle.playAd(true, "RewardVideo",6);
-            // Every play subscribes another set of handlers. The VideoCd check in the finish
-            // handler means only the first of them grants a reward; it then sets the 15 s
-            // cooldown, and the rest skip.
-            initializeEventHandlers();
         }
     }
     //金币
@@ -65,7 +62,6 @@ public class VungleVideo : MonoBehaviour
         {
             rewardId = 2;
             Vungle.playAd(true, "RewardVideo",6);
-            initializeEventHandlers();
         }
     }
     #region Event Handling
@@ -77,6 +73,9 @@ public class VungleVideo : MonoBehaviour
         };
         Vungle.onAdFinishedEvent += (AdFinishedEventArgs args) =>
         {
+            // An ad closed before its end gives nothing.
+            if (!args.IsCompletedView)
+                rewardId = 0;
             if (VideoCd <= 0)
             {
                 if (rewardId == 1)                  //工具按钮处广告奖励

@@ -1,9 +1,10 @@
 // Stand-in for the Vungle rewarded-video plug-in: the ad service is not rebuilt. playAd prints a
-// line, raises onAdStartedEvent, and raises onAdFinishedEvent on a later frame of the game loop.
+// line, raises onAdStartedEvent, and raises onAdFinishedEvent on a later frame of the game loop,
+// as a completed view unless a test has the player close that ad first (closeNextAd).
 using System;
 using UnityEngine;
 
-public class AdFinishedEventArgs { }
+public class AdFinishedEventArgs { public bool IsCompletedView; }
 
 public static class Vungle
 {
@@ -11,6 +12,8 @@ public static class Vungle
 	public static event Action<AdFinishedEventArgs> onAdFinishedEvent;
 	public static event Action<bool> adPlayableEvent;
 	public static event Action<string> onLogEvent;
+	/// <summary>The player closes the next ad before its end (a test sets it).</summary>
+	public static bool closeNextAd;
 
 	public static void init (string androidAppId, string iosAppId, string windowsAppId) { Engine.Log ("[vungle] init"); }
 	public static void onPause () { Engine.Log ("[vungle] paused"); }
@@ -29,8 +32,10 @@ public static class Vungle
 	{
 		void Update ()
 		{
-			Engine.Log ("[vungle] ad finished");
-			if (onAdFinishedEvent != null) onAdFinishedEvent (new AdFinishedEventArgs ());
+			Engine.Log (closeNextAd ? "[vungle] ad closed" : "[vungle] ad finished");
+			AdFinishedEventArgs args = new AdFinishedEventArgs { IsCompletedView = !closeNextAd };
+			closeNextAd = false;
+			if (onAdFinishedEvent != null) onAdFinishedEvent (args);
 			Destroy (gameObject);
 		}
 	}

@@ -162,6 +162,12 @@ public class StartSceneTests
 		Assert.Equal (gold, GameFirstPage._intance.gold);
 		Assert.Equal ("" + GameFirstPage._intance.wrench, s.Screen () ["wrenchText"]);
 
+		// A video closed before its end gives nothing.
+		int wrench = GameFirstPage._intance.wrench;
+		Vungle.closeNextAd = true;
+		Assert.Contains ("[vungle] ad closed", s.Do ("wait 15", "tap VungleVideo.OnPlayVideoWrench", "wait 0.1"));
+		Assert.Equal (wrench, GameFirstPage._intance.wrench);
+
 		Assert.Contains ("[vungle] paused", s.Do ("pause"));
 		Assert.Contains ("[vungle] resumed", s.Do ("resume"));
 	}

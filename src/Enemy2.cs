@@ -36,9 +36,9 @@ public class Enemy2 : MonoBehaviour {
 
 	 
 	void Update () {
-		// State 6 marks an enemy already hit by the player; it stops re-rolling so the knockback
-		// state is not overwritten.
-		if (state != 6) {
+		// State 6 marks an enemy already hit by the player, 7 one hit by a skill bomb; it stops
+		// re-rolling so the knockback state is not overwritten.
+		if (state != 6 && state != 7) {
 			if (changeStateInterval > 0) {
 				changeStateInterval -= Time.deltaTime;
 			} else {

@@ -37,9 +37,9 @@ public class Enemy3 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		//切换状态
-		if( state != 6){
-			// State 6 is set when the player hits this enemy, and it stops further behaviour
-			// changes.
+		if( state != 6 && state != 7){
+			// State 6 is set when the player hits this enemy and 7 when a skill bomb does; both stop
+			// further behaviour changes.
 			if( changeStateInterval > 0 ){
 				changeStateInterval -= Time.deltaTime;
 			}else{

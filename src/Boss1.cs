@@ -201,7 +201,7 @@ public class Boss1 : MonoBehaviour
                 ResetTime = 1f;
                 hurtInterval = 0.5f;
                 Boss1Hp -= 1;
-                if (Boss1Hp <= 0)
+                if (Boss1Hp == 0)
                 {
                     Boss1Die();
                 }
@@ -219,7 +219,7 @@ public class Boss1 : MonoBehaviour
             }
 
             Boss1Hp -= 1;
-            if (Boss1Hp <= 0)
+            if (Boss1Hp == 0)
             {
                 Boss1Die();
             }

@@ -10,7 +10,7 @@ public class Music : MonoBehaviour {
 		if (obj == null) {
 			obj = Instantiate (obje);
 		}
-		DontDestroyOnLoad (gameObject);
+		DontDestroyOnLoad (obj);
 	}
 	
 	void Update () {

@@ -104,6 +104,17 @@ public class StartSceneTests
 		Assert.Equal ("Initial Fury: 5", restarted.Screen () ["BaseFury"]);
 		Assert.Equal ("Acceleration: 105", restarted.Screen () ["Acceleration"]);
 		Assert.Equal ("Max Oil: 110", restarted.Screen () ["MaxOil"]);
+
+		// The other drivers' and chariots' first three levels: what they raise is what is saved.
+		foreach (string who in new[] { "Role3", "Role4", "Chariot2", "Chariot3", "Chariot4" }) {
+			Session bought = new Session ("gold=3000");
+			string up = "tap BallteAllocation.On" + who + "UpButtonClick";
+			bought.Do ("open BallteAllocation", up, up, up);
+			Assert.Equal (0, GameFirstPage._intance.gold);
+			int[] stats = { GameFirstPage._intance.BaseFury, GameFirstPage._intance.Acceleration };
+			new Session (prefsFile: bought.prefs);
+			Assert.Equal (stats, new[] { GameFirstPage._intance.BaseFury, GameFirstPage._intance.Acceleration });
+		}
 	}
 
 	[Fact]

@@ -45,12 +45,12 @@ public class BlastShadow : MonoBehaviour
             {
                 // Explosions step right from the marker: i = 0..6 gives x offsets of 2.5 to 17.5,
                 // one unit above it.
-                bomb = Instantiate(bombBomb, new Vector3(transform.position.x +(i+1)*2.5f,transform.position.y+1f,transform.position.z), Quaternion.identity) as GameObject;
+                bomb = Instantiate(bombBomb, new Vector3(transform.position.x +(i+1)*2.5f,transform.position.y+1f,transform.position.z), Quaternion.identity);
                 Destroy(bomb, 0.5f);
             //sound
             GameObject sound2;
             // This sits inside the loop, so seven sound objects are spawned, one per explosion.
-            sound2 = Instantiate<GameObject>(blastingBombSound);
+            sound2 = Instantiate(blastingBombSound);
             Destroy(sound2, 3f);
 			}
 		}

@@ -37,10 +37,10 @@ public class BombShadow : MonoBehaviour
         {
             //instance bomb
             GameObject bomb;
-            bomb = Instantiate(bombBomb, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), Quaternion.identity) as GameObject;
+            bomb = Instantiate(bombBomb, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), Quaternion.identity);
             //sound
             GameObject sound2;
-            sound2 = Instantiate<GameObject>(bombSound);
+            sound2 = Instantiate(bombSound);
             Destroy(sound2,1f);
             // The explosion lasts 0.2 s, its sound 1 s.
             Destroy(bomb, 0.2f);

@@ -157,8 +157,8 @@ public class Boss1 : MonoBehaviour
     {
         GameObject bom;
         GameObject bom2;
-        bom = Instantiate(grenade, transform.position, Quaternion.identity) as GameObject;
-        bom2 = Instantiate(grenadeShadow, new Vector3(transform.position.x, transform.position.y-1.25f,10f), Quaternion.identity) as GameObject;
+        bom = Instantiate(grenade, transform.position, Quaternion.identity);
+        bom2 = Instantiate(grenadeShadow, new Vector3(transform.position.x, transform.position.y-1.25f,10f), Quaternion.identity);
         // The x speed grows the further left the boss is: at x = -5 it ranges from 8 to 24.
         // Integer Random.Range excludes the upper bound.
         float speedX = -transform.position.x + Random.Range(3, 20);
@@ -229,7 +229,7 @@ public class Boss1 : MonoBehaviour
     {
         GameManager._intance.score += 9;
         GameObject sound2;
-        sound2 = Instantiate<GameObject>(dieSound);
+        sound2 = Instantiate(dieSound);
         Destroy(sound2, 1f);
         // Rounds above 100 are fixed stages: a win unlocks the stage and pauses the game;
         // otherwise endless play schedules the next boss 60-69 s later and raises the difficulty.
@@ -267,7 +267,7 @@ public class Boss1 : MonoBehaviour
             GameManager._intance.ChangeDifficulty();
         }
         GameObject bom;
-        bom = Instantiate(normalBomb, transform.position, Quaternion.identity) as GameObject;
+        bom = Instantiate(normalBomb, transform.position, Quaternion.identity);
         Destroy(bom, 0.66f);
 
 		Destroy(gameObject);

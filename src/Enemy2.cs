@@ -77,7 +77,7 @@ public class Enemy2 : MonoBehaviour {
 
 	public void NormalAttack(){
 
-		GameObject Bullet = Instantiate (bullet, this.transform.position, Quaternion.identity) as GameObject;
+		GameObject Bullet = Instantiate (bullet, this.transform.position, Quaternion.identity);
 		Destroy (Bullet, 1.5f);
         GameObject Bullet_sound = Instantiate(bulletSound);
         Destroy(Bullet_sound, 1f);
@@ -130,7 +130,7 @@ public class Enemy2 : MonoBehaviour {
 			GetComponent<Rigidbody2D> ().velocity = new Vector2 (20, Random.Range(3,4));
 			Destroy (this.gameObject, 0.6f);
 
-			GameObject Shadow = Instantiate (shadow, new Vector3(transform.position.x,transform.position.y-0.5f,transform.position.z), Quaternion.identity) as GameObject;
+			GameObject Shadow = Instantiate (shadow, new Vector3(transform.position.x,transform.position.y-0.5f,transform.position.z), Quaternion.identity);
 			Shadow.GetComponent<Rigidbody2D> ().velocity = new Vector2 (20, 0);
 			Destroy (Shadow, 0.6f);
 			CreateWeapon ();
@@ -167,7 +167,7 @@ public class Enemy2 : MonoBehaviour {
 
 	public void CreateWeapon(){
 
-		GameObject Weapon = Instantiate (enemy2Wp, new Vector3(transform.position.x,transform.position.y-0.5f,transform.position.z), Quaternion.identity) as GameObject;
+		GameObject Weapon = Instantiate (enemy2Wp, new Vector3(transform.position.x,transform.position.y-0.5f,transform.position.z), Quaternion.identity);
 		Weapon.GetComponent<Rigidbody2D> ().velocity = new Vector2 (Random.Range(6,12), Random.Range(6,10));
 		Destroy (Weapon, 0.6f);
 

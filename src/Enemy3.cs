@@ -78,9 +78,9 @@ public class Enemy3 : MonoBehaviour {
 	public void NormalAttack(){
 		// Spawns a grenade and a ground shadow that share the same x velocity, so the shadow
 		// tracks under the grenade.
-		GameObject grenadeClone = Instantiate(grenade, this.transform.position, Quaternion.identity)as GameObject;
+		GameObject grenadeClone = Instantiate(grenade, this.transform.position, Quaternion.identity);
 		grenadeClone.transform.Rotate(0,0,-45);
-		GameObject shadowClone = Instantiate(grenadeShadow, new Vector3(this.transform.position.x, this.transform.position.y - 1, 10), Quaternion.identity)as GameObject;
+		GameObject shadowClone = Instantiate(grenadeShadow, new Vector3(this.transform.position.x, this.transform.position.y - 1, 10), Quaternion.identity);
 
 		// If the enemy is more than 4 units left of the player, it throws right and faces and
 		// moves the other way. Nothing here sets direction back to 1.
@@ -124,7 +124,7 @@ public class Enemy3 : MonoBehaviour {
 			this.GetComponent<Rigidbody2D>().velocity = new Vector2(20, Random.Range(3,4));
 			// The body and its shadow both move at x = 20 and are removed after 0.6 s.
 			Destroy(this.gameObject,0.6f);
-			GameObject shadowClone = Instantiate(shadow, new Vector3(transform.position.x, transform.position.y - 0.5f, transform.position.z), Quaternion.identity)as GameObject;
+			GameObject shadowClone = Instantiate(shadow, new Vector3(transform.position.x, transform.position.y - 0.5f, transform.position.z), Quaternion.identity);
 			shadowClone.GetComponent<Rigidbody2D>().velocity = new Vector2(20, 0);
 			Destroy(shadowClone,0.6f);
 			CreateWeapon();
@@ -155,7 +155,7 @@ public class Enemy3 : MonoBehaviour {
 		}
 	}
 	public void CreateWeapon(){
-		GameObject wpClone = Instantiate(enemy3Wp, new Vector3(transform.position.x, transform.position.y - 0.5f, transform.position.z), Quaternion.identity)as GameObject;
+		GameObject wpClone = Instantiate(enemy3Wp, new Vector3(transform.position.x, transform.position.y - 0.5f, transform.position.z), Quaternion.identity);
 		// The x velocity is always 2 and the y velocity is 3 or 4.
 		wpClone.GetComponent<Rigidbody2D>().velocity = new Vector2(Random.Range(2,3), Random.Range(3,5));
 		Destroy(wpClone,0.6f);

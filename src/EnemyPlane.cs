@@ -27,8 +27,8 @@ public class EnemyPlane : MonoBehaviour {
 			shootInterval -= Time.deltaTime;
 		}else{
 			shootInterval = shootMaxInterval;
-			GameObject grenadeClone = Instantiate(grenade, this.transform.position, Quaternion.identity)as GameObject;
-			GameObject shadowClone = Instantiate(grenadeShadow, new Vector3(transform.position.x, transform.position.y - Random.Range(2.5f, 8.5f), transform.position.z), Quaternion.identity)as GameObject;
+			GameObject grenadeClone = Instantiate(grenade, this.transform.position, Quaternion.identity);
+			GameObject shadowClone = Instantiate(grenadeShadow, new Vector3(transform.position.x, transform.position.y - Random.Range(2.5f, 8.5f), transform.position.z), Quaternion.identity);
 			// Subtracting x pulls throws back toward x = 0. For example, at x = 6 the result lies
 			// between -16 and -5.
 			float xVel = -transform.position.x + Random.Range(-10, 12);

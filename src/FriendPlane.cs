@@ -24,10 +24,10 @@ public class FriendPlane : MonoBehaviour {
 	
 	}
 	public void DropHp(){
-		GameObject HpBoxClone = Instantiate(this.HpBox, this.transform.position, Quaternion.identity)as GameObject;
+		GameObject HpBoxClone = Instantiate(this.HpBox, this.transform.position, Quaternion.identity);
 		// The shadow starts 2.5 to 7.5 units below the box and moves with the same x velocity,
 		// staying level.
-		GameObject shadowClone = Instantiate(HpBoxShadow, new Vector3(transform.position.x, transform.position.y - Random.Range(2.5f, 7.5f), transform.position.z), Quaternion.identity)as GameObject;
+		GameObject shadowClone = Instantiate(HpBoxShadow, new Vector3(transform.position.x, transform.position.y - Random.Range(2.5f, 7.5f), transform.position.z), Quaternion.identity);
 		// Integer ranges give an x velocity of 4 to 7 and a y velocity of 0 to 4.
 		float xVel = Random.Range(4, 8);
 		float y1Vel = Random.Range(0, 5);

@@ -13,7 +13,7 @@ public class MineJumping : MonoBehaviour {
 	void Start () {
 		go1 = Instantiate(normalShadow
 			, new Vector3(transform.position.x, transform.position.y - 2f,transform.position.z)
-			, Quaternion.identity)as GameObject;
+			, Quaternion.identity);
 		xVel = -1f;
 		// The int overload gives 3 or 4; the landing bounce below gives 7 or 8.
 		float yVel = Random.Range (3, 5);
@@ -34,7 +34,7 @@ public class MineJumping : MonoBehaviour {
 		if (other.tag == "NormalShadow") {
 			// Each landing makes a short-lived damage collider that lasts 0.3 seconds and moves
 			// with the mine.
-			GameObject go = Instantiate(mineJumpingCollider, transform.position, Quaternion.identity)as GameObject;
+			GameObject go = Instantiate(mineJumpingCollider, transform.position, Quaternion.identity);
 			go.GetComponent<Rigidbody2D>().velocity = new Vector2 (xVel,0);
 			Destroy (go, 0.3f);
 			//碰撞后再起跳

@@ -22,13 +22,13 @@ public class MineJumpingCollider : MonoBehaviour {
 			// only adds its collider for 0.2 seconds.
 			GameObject go = Instantiate(hurtBomb
 				, new Vector3(transform.position.x, transform.position.y + 1f,transform.position.z)
-				, Quaternion.identity)as GameObject;
+				, Quaternion.identity);
 			GameObject go2 = Instantiate(normalBomb
 				, new Vector3(transform.position.x, transform.position.y + 1f,transform.position.z)
-				, Quaternion.identity)as GameObject;
+				, Quaternion.identity);
 			go2.GetComponent<SpriteRenderer> ().enabled = false;
 			//实现声音接口
-			GameObject _sound = Instantiate (bombSound) as GameObject;
+			GameObject _sound = Instantiate (bombSound);
 			Destroy (_sound, 1f);
 			Destroy (go, 0.2f);
 			Destroy (go2, 0.2f);

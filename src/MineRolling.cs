@@ -30,9 +30,9 @@ public class MineRolling : MonoBehaviour {
 			Destroy (gameObject);
 			GameObject go = Instantiate(hurtBomb
 				, new Vector3(transform.position.x, transform.position.y + 0.25f,transform.position.z)
-				, Quaternion.identity)as GameObject;
+				, Quaternion.identity);
 			//实现声音接口
-			GameObject _sound = Instantiate (bombSound) as GameObject;
+			GameObject _sound = Instantiate (bombSound);
 			Destroy (_sound, 1f);
 			Destroy (go, 0.2f);
 		}

@@ -32,7 +32,7 @@ public class Obstacle1 : MonoBehaviour {
 			//获得死亡效果物体
 			GameObject go = Instantiate(dieObject
 				, new Vector3(transform.position.x - 0.5f, transform.position.y - 0.2f,transform.position.z)
-				, Quaternion.identity)as GameObject;
+				, Quaternion.identity);
 			//删除死亡效果物体
 			Destroy (go, 0.3f);
 			//获得FURY值

@@ -46,12 +46,12 @@ public class Obstacle2 : MonoBehaviour {
             gameObject.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
             GameObject obj1 = Instantiate(dieObject1,
                 new Vector3(transform.position.x - 1f, transform.position.y, transform.position.z),
-                Quaternion.identity) as GameObject;
+                Quaternion.identity);
             Destroy(obj1, 0.3f);
 
             GameObject obj2 = Instantiate(dieObject2,
                 new Vector3(transform.position.x - 1f, transform.position.y + 0.5f, transform.position.z),
-                Quaternion.identity) as GameObject;
+                Quaternion.identity);
             // Random.Range with int arguments returns an int from -6 to 5, so horizontal speed is
             // a whole number.
             obj2.GetComponent<Rigidbody2D>().velocity = new Vector2(Random.Range(-6, 6), 6);

@@ -39,7 +39,7 @@ public class Obstacle3 : MonoBehaviour {
             gameObject.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0);
             GameObject obj1 = Instantiate(dieObject,
                 new Vector3(transform.position.x - 0.5f, transform.position.y - 0.2f, transform.position.z),
-                Quaternion.identity) as GameObject;
+                Quaternion.identity);
             Destroy(obj1, 0.3f);
             if (!Player._instance.isSuper)
             {

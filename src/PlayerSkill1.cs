@@ -33,7 +33,7 @@ public class PlayerSkill1 : MonoBehaviour {
             // reads the hit point.
             Destroy(this.gameObject);
             // The explosion is drawn one unit above the hit point and removed after 0.66 seconds.
-            GameObject skillBombObj = Instantiate(skillBomb, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), Quaternion.identity) as GameObject;
+            GameObject skillBombObj = Instantiate(skillBomb, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), Quaternion.identity);
             Destroy(skillBombObj, 0.66f);
             GameObject bombSound = Instantiate(bulletBombSound);
             Destroy(bombSound, 3f);
@@ -41,7 +41,7 @@ public class PlayerSkill1 : MonoBehaviour {
         if (other.tag == "BOSS" || other.tag == "BOSS2")
         {
             Destroy(this.gameObject);
-            GameObject skillBombObj = Instantiate(skillBomb, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), Quaternion.identity) as GameObject;
+            GameObject skillBombObj = Instantiate(skillBomb, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), Quaternion.identity);
             Destroy(skillBombObj, 0.66f);
             GameObject bombSound = Instantiate(bulletBombSound);
             Destroy(bombSound, 3f);

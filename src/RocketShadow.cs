@@ -24,7 +24,7 @@ public class RocketShadow : MonoBehaviour {
         {
             // The explosion is placed one unit above the shadow and lasts only 0.2 seconds; the
             // sound object is kept for 2 seconds.
-            GameObject bombBombClone = Instantiate(bombBomb, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), Quaternion.identity) as GameObject;
+            GameObject bombBombClone = Instantiate(bombBomb, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), Quaternion.identity);
 
             GameObject bombSoundClone = Instantiate(bombSound);
             Destroy(bombSoundClone, 2f);

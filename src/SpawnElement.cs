@@ -1165,10 +1165,10 @@ public class SpawnElement : MonoBehaviour
                         // Rocket starts off-screen at (10, 10), tilted 45 degrees. Its shadow
                         // marks where the player is at this moment, so the strike aims at that
                         // spot and does not follow the player.
-                        GameObject myRocket = Instantiate(rocket, new Vector3(10.0f, 10.0f, 0f), Quaternion.identity) as GameObject;
+                        GameObject myRocket = Instantiate(rocket, new Vector3(10.0f, 10.0f, 0f), Quaternion.identity);
                         myRocket.transform.Rotate(0, 0, -45);
                         GameObject myRocketShadow = Instantiate(
-                            rocketShadow, target.transform.position, Quaternion.identity) as GameObject;
+                            rocketShadow, target.transform.position, Quaternion.identity);
                         //火箭飞向自动机
                         iTween.MoveTo(myRocket, iTween.Hash("position", myRocketShadow.transform.position, "time", 0.2f, "delay", 1.5f));
                         // This delay is fixed and does not scale with spawnChangeRate. The next
@@ -1188,18 +1188,18 @@ public class SpawnElement : MonoBehaviour
                         // Each rolling mine has a shadow 0.5 below it, given the same velocity so
                         // the pair stays aligned. The three pairs sit at +0, +1.5 and -1.5 from
                         // yBothPosition.
-                        GameObject mineR1 = Instantiate(mineRolling, new Vector3(10.0f, yBothPosition, 0f), Quaternion.identity) as GameObject;
-                        GameObject Shadow1 = Instantiate(RollingShadow, new Vector3(10.0f, yBothPosition - 0.5f, 0f), Quaternion.identity) as GameObject;
+                        GameObject mineR1 = Instantiate(mineRolling, new Vector3(10.0f, yBothPosition, 0f), Quaternion.identity);
+                        GameObject Shadow1 = Instantiate(RollingShadow, new Vector3(10.0f, yBothPosition - 0.5f, 0f), Quaternion.identity);
                         // GetComponent throws if the mineRolling or RollingShadow prefab has no
                         // Rigidbody2D.
                         mineR1.GetComponent<Rigidbody2D>().velocity = new Vector2(-6, 0);
                         Shadow1.GetComponent<Rigidbody2D>().velocity = new Vector2(-6, 0);
-                        GameObject mineR2 = Instantiate(mineRolling, new Vector3(12.0f, yBothPosition + 1.5f, 0f), Quaternion.identity) as GameObject;
-                        GameObject Shadow2 = Instantiate(RollingShadow, new Vector3(12.0f, yBothPosition - 0.5f + 1.5f, 0f), Quaternion.identity) as GameObject;
+                        GameObject mineR2 = Instantiate(mineRolling, new Vector3(12.0f, yBothPosition + 1.5f, 0f), Quaternion.identity);
+                        GameObject Shadow2 = Instantiate(RollingShadow, new Vector3(12.0f, yBothPosition - 0.5f + 1.5f, 0f), Quaternion.identity);
                         mineR2.GetComponent<Rigidbody2D>().velocity = new Vector2(-6, 0);
                         Shadow2.GetComponent<Rigidbody2D>().velocity = new Vector2(-6, 0);
-                        GameObject mineR3 = Instantiate(mineRolling, new Vector3(15.0f, yBothPosition - 1.5f, 0f), Quaternion.identity) as GameObject;
-                        GameObject Shadow3 = Instantiate(RollingShadow, new Vector3(15.0f, yBothPosition - 0.5f - 1.5f, 0f), Quaternion.identity) as GameObject;
+                        GameObject mineR3 = Instantiate(mineRolling, new Vector3(15.0f, yBothPosition - 1.5f, 0f), Quaternion.identity);
+                        GameObject Shadow3 = Instantiate(RollingShadow, new Vector3(15.0f, yBothPosition - 0.5f - 1.5f, 0f), Quaternion.identity);
                         mineR3.GetComponent<Rigidbody2D>().velocity = new Vector2(-6, 0);
                         Shadow3.GetComponent<Rigidbody2D>().velocity = new Vector2(-6, 0);
                         spawnInterval = 1 * spawnChangeRate;
@@ -1216,10 +1216,10 @@ public class SpawnElement : MonoBehaviour
                         spawnInterval = 3 * spawnChangeRate;
                         break;
                     case 6:
-                        GameObject myRocket2 = Instantiate(rocket, new Vector3(10.0f, 10.0f, 0f), Quaternion.identity) as GameObject;
+                        GameObject myRocket2 = Instantiate(rocket, new Vector3(10.0f, 10.0f, 0f), Quaternion.identity);
                         myRocket2.transform.Rotate(0, 0, -45);
                         GameObject myRocket2Shadow = Instantiate(
-                            rocketShadow, target.transform.position, Quaternion.identity) as GameObject;
+                            rocketShadow, target.transform.position, Quaternion.identity);
                         //火箭飞向自动机
                         iTween.MoveTo(myRocket2, iTween.Hash("position", myRocket2Shadow.transform.position,"time",0.2f,"delay",1.7f));
                         // Three more rockets drop under gravity from 12 above points 2.5, 5 and
@@ -1228,25 +1228,25 @@ public class SpawnElement : MonoBehaviour
                         // this spawner's transform, not the player.
                         GameObject Rocket5 = Instantiate(rocket, 
                             new Vector3(target.transform.position.x + 2.5f, target.transform.position.y + 12, transform.position.z),
-                            Quaternion.identity) as GameObject;
+                            Quaternion.identity);
                         Rocket5.GetComponent<Rigidbody2D>().gravityScale = 1.4f;
                         GameObject Rocket5Shadow = Instantiate(
                             rocketShadow, new Vector3(target.transform.position.x + 2.5f, target.transform.position.y, transform.position.z),
-                            Quaternion.identity) as GameObject;
+                            Quaternion.identity);
                         GameObject Rocket6 = Instantiate(rocket, 
                             new Vector3(target.transform.position.x + 5f, target.transform.position.y + 12, transform.position.z),
-                            Quaternion.identity) as GameObject;
+                            Quaternion.identity);
                         Rocket6.GetComponent<Rigidbody2D>().gravityScale = 1.6f;
                         GameObject Rocket6Shadow = Instantiate(
                             rocketShadow, new Vector3(target.transform.position.x + 5f, target.transform.position.y, transform.position.z),
-                            Quaternion.identity) as GameObject;
+                            Quaternion.identity);
                         GameObject Rocket7 = Instantiate(rocket, 
                             new Vector3(target.transform.position.x + 7.5f, target.transform.position.y + 12, transform.position.z),
-                            Quaternion.identity) as GameObject;
+                            Quaternion.identity);
                         Rocket7.GetComponent<Rigidbody2D>().gravityScale = 1.8f;
                         GameObject Rocket7Shadow = Instantiate(
                             rocketShadow, new Vector3(target.transform.position.x + 7.5f, target.transform.position.y, transform.position.z),
-                            Quaternion.identity) as GameObject;
+                            Quaternion.identity);
 
                         // Fixed 3 s so this volley plays out; all eight objects are removed after
                         // 2 s.
@@ -1272,26 +1272,26 @@ public class SpawnElement : MonoBehaviour
                     case 8:
                         // Same rolling mine and shadow pairing, but slower (-5) and spread wider:
                         // x 10, 15 and 20.
-                        GameObject mineR3_1 = Instantiate(mineRolling, new Vector3(10, yPos1, 0f), Quaternion.identity) as GameObject;
-                        GameObject Shadow3_1 = Instantiate(RollingShadow, new Vector3(10, yPos1 - 0.5f, 0f), Quaternion.identity) as GameObject;
+                        GameObject mineR3_1 = Instantiate(mineRolling, new Vector3(10, yPos1, 0f), Quaternion.identity);
+                        GameObject Shadow3_1 = Instantiate(RollingShadow, new Vector3(10, yPos1 - 0.5f, 0f), Quaternion.identity);
                         mineR3_1.GetComponent<Rigidbody2D>().velocity = new Vector2(-5, 0);
                         Shadow3_1.GetComponent<Rigidbody2D>().velocity = new Vector2(-5, 0);
-                        GameObject mineR3_2 = Instantiate(mineRolling, new Vector3(15.0f, yPos1 + 1.5f, 0f), Quaternion.identity) as GameObject;
-                        GameObject Shadow3_2 = Instantiate(RollingShadow, new Vector3(15.0f, yPos1 - 0.5f + 1.5f, 0f), Quaternion.identity) as GameObject;
+                        GameObject mineR3_2 = Instantiate(mineRolling, new Vector3(15.0f, yPos1 + 1.5f, 0f), Quaternion.identity);
+                        GameObject Shadow3_2 = Instantiate(RollingShadow, new Vector3(15.0f, yPos1 - 0.5f + 1.5f, 0f), Quaternion.identity);
                         mineR3_2.GetComponent<Rigidbody2D>().velocity = new Vector2(-5, 0);
                         Shadow3_2.GetComponent<Rigidbody2D>().velocity = new Vector2(-5, 0);
-                        GameObject mineR3_3 = Instantiate(mineRolling, new Vector3(20.0f, yPos1 - 1.5f, 0f), Quaternion.identity) as GameObject;
-                        GameObject Shadow3_3 = Instantiate(RollingShadow, new Vector3(20.0f, yPos1 - 0.5f - 1.5f, 0f), Quaternion.identity) as GameObject;
+                        GameObject mineR3_3 = Instantiate(mineRolling, new Vector3(20.0f, yPos1 - 1.5f, 0f), Quaternion.identity);
+                        GameObject Shadow3_3 = Instantiate(RollingShadow, new Vector3(20.0f, yPos1 - 0.5f - 1.5f, 0f), Quaternion.identity);
                         mineR3_3.GetComponent<Rigidbody2D>().velocity = new Vector2(-5, 0);
                         Shadow3_3.GetComponent<Rigidbody2D>().velocity = new Vector2(-5, 0);
                         spawnInterval = 1 * spawnChangeRate;
                         break;
                     case 9:
-                        GameObject myRocket4 = Instantiate(rocket, new Vector3(10.0f, 10.0f, 0f), Quaternion.identity) as GameObject;
+                        GameObject myRocket4 = Instantiate(rocket, new Vector3(10.0f, 10.0f, 0f), Quaternion.identity);
                         myRocket4.transform.Rotate(0, 0, -45);
                         //生成一个随机的x值的rocket
                         GameObject rocket4Shadow = Instantiate(
-                            rocketShadow, target.transform.position + new Vector3(UnityEngine.Random.Range(-3, 3), 0, 0), Quaternion.identity) as GameObject;
+                            rocketShadow, target.transform.position + new Vector3(UnityEngine.Random.Range(-3, 3), 0, 0), Quaternion.identity);
                         //火箭飞向自动机
                         iTween.MoveTo(myRocket4, iTween.Hash("position", rocket4Shadow.transform.position, "time", 0.25f, "delay", 1.7f));
                         // Integer Range: land mine heights are whole numbers -4..0 here.
@@ -1299,29 +1299,29 @@ public class SpawnElement : MonoBehaviour
                         Instantiate(mineLand, new Vector3(18.0f, UnityEngine.Random.Range(-4, 1), 0f), Quaternion.identity);
                         // The rolling mines start far right at x 28 and 35, so they arrive after
                         // the rocket and the near mines.
-                        GameObject mineR2_1 = Instantiate(mineRolling, new Vector3(28f, yPos1 + 1.5f, 0f), Quaternion.identity) as GameObject;
-                        GameObject Shadow2_1 = Instantiate(RollingShadow, new Vector3(28f, yPos1 - 0.5f + 1.5f, 0f), Quaternion.identity) as GameObject;
+                        GameObject mineR2_1 = Instantiate(mineRolling, new Vector3(28f, yPos1 + 1.5f, 0f), Quaternion.identity);
+                        GameObject Shadow2_1 = Instantiate(RollingShadow, new Vector3(28f, yPos1 - 0.5f + 1.5f, 0f), Quaternion.identity);
                         mineR2_1.GetComponent<Rigidbody2D>().velocity = new Vector2(-5, 0);
                         Shadow2_1.GetComponent<Rigidbody2D>().velocity = new Vector2(-5, 0);
-                        GameObject mineR2_2 = Instantiate(mineRolling, new Vector3(35.0f, yPos1 - 1.5f, 0f), Quaternion.identity) as GameObject;
-                        GameObject Shadow2_2 = Instantiate(RollingShadow, new Vector3(35.0f, yPos1 - 0.5f - 1.5f, 0f), Quaternion.identity) as GameObject;
+                        GameObject mineR2_2 = Instantiate(mineRolling, new Vector3(35.0f, yPos1 - 1.5f, 0f), Quaternion.identity);
+                        GameObject Shadow2_2 = Instantiate(RollingShadow, new Vector3(35.0f, yPos1 - 0.5f - 1.5f, 0f), Quaternion.identity);
                         mineR2_2.GetComponent<Rigidbody2D>().velocity = new Vector2(-5, 0);
                         Shadow2_2.GetComponent<Rigidbody2D>().velocity = new Vector2(-5, 0);
                         spawnInterval = 3f;
                         break;
                     case 10:
-                        GameObject myRocket5 = Instantiate(rocket, new Vector3(10.0f, 10.0f, 0f), Quaternion.identity) as GameObject;
+                        GameObject myRocket5 = Instantiate(rocket, new Vector3(10.0f, 10.0f, 0f), Quaternion.identity);
                         myRocket5.transform.Rotate(0, 0, -45);
                         GameObject rocket5Shadow = Instantiate(
-                            rocketShadow, target.transform.position + new Vector3(UnityEngine.Random.Range(-3, 3), 0, 0), Quaternion.identity) as GameObject;
+                            rocketShadow, target.transform.position + new Vector3(UnityEngine.Random.Range(-3, 3), 0, 0), Quaternion.identity);
                         //火箭飞向自动机
                         iTween.MoveTo(myRocket5, iTween.Hash("position", rocket5Shadow.transform.position, "time", 0.25f, "delay", 1.7f));
-                        GameObject mineR3_4 = Instantiate(mineRolling, new Vector3(14, yPos1 + 1.5f, 0f), Quaternion.identity) as GameObject;
-                        GameObject Shadow3_4 = Instantiate(RollingShadow, new Vector3(14, yPos1 - 0.5f + 1.5f, 0f), Quaternion.identity) as GameObject;
+                        GameObject mineR3_4 = Instantiate(mineRolling, new Vector3(14, yPos1 + 1.5f, 0f), Quaternion.identity);
+                        GameObject Shadow3_4 = Instantiate(RollingShadow, new Vector3(14, yPos1 - 0.5f + 1.5f, 0f), Quaternion.identity);
                         mineR3_4.GetComponent<Rigidbody2D>().velocity = new Vector2(-5, 0);
                         Shadow3_4.GetComponent<Rigidbody2D>().velocity = new Vector2(-5, 0);
-                        GameObject mineR3_5 = Instantiate(mineRolling, new Vector3(18.0f, yPos1 - 1.5f, 0f), Quaternion.identity) as GameObject;
-                        GameObject Shadow3_5 = Instantiate(RollingShadow, new Vector3(18.0f, yPos1 - 0.5f - 1.5f, 0f), Quaternion.identity) as GameObject;
+                        GameObject mineR3_5 = Instantiate(mineRolling, new Vector3(18.0f, yPos1 - 1.5f, 0f), Quaternion.identity);
+                        GameObject Shadow3_5 = Instantiate(RollingShadow, new Vector3(18.0f, yPos1 - 0.5f - 1.5f, 0f), Quaternion.identity);
                         mineR3_5.GetComponent<Rigidbody2D>().velocity = new Vector2(-5, 0);
                         Shadow3_5.GetComponent<Rigidbody2D>().velocity = new Vector2(-5, 0);
                         Instantiate(mineLand, new Vector3(28.0f, UnityEngine.Random.Range(-4, 1), 0f), Quaternion.identity);
@@ -1388,7 +1388,7 @@ public class SpawnElement : MonoBehaviour
         {
             case 1:
                 GameObject G1 = 
-                    Instantiate(grass1, new Vector3(12f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity) as GameObject;
+                    Instantiate(grass1, new Vector3(12f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 // Random uniform shrink between 40% and 100%, keeping the aspect ratio. z is left
                 // at 1.
                 float scaleValue1 = UnityEngine.Random.Range(0.4f, 1f);
@@ -1411,11 +1411,11 @@ public class SpawnElement : MonoBehaviour
                 break;
             case 5:
                 // Three grass clumps 2 units apart, at fixed sizes 1, 0.8 and 0.5.
-                GameObject G1_2_1 = Instantiate(grass1, new Vector3(12f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity) as GameObject;
+                GameObject G1_2_1 = Instantiate(grass1, new Vector3(12f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 G1_2_1.transform.localScale = new Vector3(1, 1, 1);
-                GameObject G1_2_2 = Instantiate(grass1, new Vector3(14f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity) as GameObject;
+                GameObject G1_2_2 = Instantiate(grass1, new Vector3(14f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 G1_2_2.transform.localScale = new Vector3(0.8f, 0.8f, 1);
-                GameObject G1_2_3 = Instantiate(grass1, new Vector3(16f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity) as GameObject;
+                GameObject G1_2_3 = Instantiate(grass1, new Vector3(16f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 G1_2_3.transform.localScale = new Vector3(0.5f, 0.5f, 1);
                 spawnGroundInterval = UnityEngine.Random.Range(0.5f, 3);
                 break;
@@ -1426,7 +1426,7 @@ public class SpawnElement : MonoBehaviour
                 Instantiate(stone2, new Vector3(14f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 Instantiate(stone3, new Vector3(16f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 GameObject G1_3 =
-                   Instantiate(grass1, new Vector3(UnityEngine.Random.Range(12,16), UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity) as GameObject;
+                   Instantiate(grass1, new Vector3(UnityEngine.Random.Range(12,16), UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 float scaleValue13 = UnityEngine.Random.Range(0.4f, 1f);
                 G1_3.transform.localScale = new Vector3(scaleValue13, scaleValue13, 1);
                 spawnGroundInterval = UnityEngine.Random.Range(0.5f, 3);
@@ -1436,7 +1436,7 @@ public class SpawnElement : MonoBehaviour
                 Instantiate(stone3, new Vector3(14f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 Instantiate(stone2, new Vector3(16f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 GameObject G1_4 =
-                   Instantiate(grass1, new Vector3(UnityEngine.Random.Range(12, 16), UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity) as GameObject;
+                   Instantiate(grass1, new Vector3(UnityEngine.Random.Range(12, 16), UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 float scaleValue14 = UnityEngine.Random.Range(0.4f, 1f);
                 G1_4.transform.localScale = new Vector3(scaleValue14, scaleValue14, 1);
                 spawnGroundInterval = UnityEngine.Random.Range(0.5f, 3);
@@ -1446,7 +1446,7 @@ public class SpawnElement : MonoBehaviour
                 Instantiate(stone1, new Vector3(14f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 Instantiate(stone3, new Vector3(16f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 GameObject G1_5 =
-                   Instantiate(grass1, new Vector3(UnityEngine.Random.Range(12, 16), UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity) as GameObject;
+                   Instantiate(grass1, new Vector3(UnityEngine.Random.Range(12, 16), UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 float scaleValue15 = UnityEngine.Random.Range(0.4f, 1f);
                 G1_5.transform.localScale = new Vector3(scaleValue15, scaleValue15, 1);
                 spawnGroundInterval = UnityEngine.Random.Range(0.5f, 3);
@@ -1456,7 +1456,7 @@ public class SpawnElement : MonoBehaviour
                 Instantiate(stone3, new Vector3(14f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 Instantiate(stone1, new Vector3(16f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 GameObject G1_6 =
-                   Instantiate(grass1, new Vector3(UnityEngine.Random.Range(12, 16), UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity) as GameObject;
+                   Instantiate(grass1, new Vector3(UnityEngine.Random.Range(12, 16), UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 float scaleValue16 = UnityEngine.Random.Range(0.4f, 1f);
                 G1_6.transform.localScale = new Vector3(scaleValue16, scaleValue16, 1);
                 spawnGroundInterval = UnityEngine.Random.Range(0.5f, 3);
@@ -1466,7 +1466,7 @@ public class SpawnElement : MonoBehaviour
                 Instantiate(stone1, new Vector3(14f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 Instantiate(stone2, new Vector3(16f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 GameObject G1_7 =
-                   Instantiate(grass1, new Vector3(UnityEngine.Random.Range(12, 16), UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity) as GameObject;
+                   Instantiate(grass1, new Vector3(UnityEngine.Random.Range(12, 16), UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 float scaleValue17 = UnityEngine.Random.Range(0.4f, 1f);
                 G1_7.transform.localScale = new Vector3(scaleValue17, scaleValue17, 1);
                 spawnGroundInterval = UnityEngine.Random.Range(0.5f, 3);
@@ -1476,26 +1476,26 @@ public class SpawnElement : MonoBehaviour
                 Instantiate(stone2, new Vector3(14f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 Instantiate(stone1, new Vector3(16f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 GameObject G1_8 =
-                   Instantiate(grass1, new Vector3(UnityEngine.Random.Range(12, 16), UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity) as GameObject;
+                   Instantiate(grass1, new Vector3(UnityEngine.Random.Range(12, 16), UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 float scaleValue18 = UnityEngine.Random.Range(0.4f, 1f);
                 G1_8.transform.localScale = new Vector3(scaleValue18, scaleValue18, 1);
                 spawnGroundInterval = UnityEngine.Random.Range(0.5f, 3);
                 break;
             case 12:
-                GameObject G1_9_1 = Instantiate(grass1, new Vector3(12f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity) as GameObject;
+                GameObject G1_9_1 = Instantiate(grass1, new Vector3(12f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 G1_9_1.transform.localScale = new Vector3(0.8f, 0.8f, 1);
-                GameObject G1_9_2 = Instantiate(grass1, new Vector3(14f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity) as GameObject;
+                GameObject G1_9_2 = Instantiate(grass1, new Vector3(14f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 G1_9_2.transform.localScale = new Vector3(1, 1, 1);
-                GameObject G1_9_3 = Instantiate(grass1, new Vector3(16f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity) as GameObject;
+                GameObject G1_9_3 = Instantiate(grass1, new Vector3(16f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 G1_9_3.transform.localScale = new Vector3(0.5f, 0.5f, 1);
                 spawnGroundInterval = UnityEngine.Random.Range(0.5f, 3);
                 break;
             case 13:
-                GameObject G1_10_1 = Instantiate(grass1, new Vector3(12f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity) as GameObject;
+                GameObject G1_10_1 = Instantiate(grass1, new Vector3(12f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 G1_10_1.transform.localScale = new Vector3(0.5f, 0.5f, 1);
-                GameObject G1_10_2 = Instantiate(grass1, new Vector3(14f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity) as GameObject;
+                GameObject G1_10_2 = Instantiate(grass1, new Vector3(14f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 G1_10_2.transform.localScale = new Vector3(0.8f, 0.8f, 1);
-                GameObject G1_10_3 = Instantiate(grass1, new Vector3(16f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity) as GameObject;
+                GameObject G1_10_3 = Instantiate(grass1, new Vector3(16f, UnityEngine.Random.Range(-3.5f, 0.5f), 0), Quaternion.identity);
                 G1_10_3.transform.localScale = new Vector3(1, 1, 1);
                 spawnGroundInterval = UnityEngine.Random.Range(0.5f, 3);
                 break;
@@ -1520,13 +1520,13 @@ public class SpawnElement : MonoBehaviour
                 spawnNearInterval = UnityEngine.Random.Range(1, 2);
                 break;
             case 3:
-                GameObject n1_1 = Instantiate(near1, new Vector3(12f, -4.38f, -6), Quaternion.identity) as GameObject;
+                GameObject n1_1 = Instantiate(near1, new Vector3(12f, -4.38f, -6), Quaternion.identity);
                 // Negative x scale mirrors the piece horizontally for variety.
                 n1_1.transform.localScale = new Vector3(-1, 1, 1);
                 spawnNearInterval = UnityEngine.Random.Range(1, 2);
                 break;
             case 4:
-                GameObject n2_1 = Instantiate(near2, new Vector3(12f, -3.99f, -6), Quaternion.identity) as GameObject;
+                GameObject n2_1 = Instantiate(near2, new Vector3(12f, -3.99f, -6), Quaternion.identity);
                 n2_1.transform.localScale = new Vector3(-1, 1, 1);
                 spawnNearInterval = UnityEngine.Random.Range(1, 2);
                 break;
@@ -1541,26 +1541,26 @@ public class SpawnElement : MonoBehaviour
                 spawnNearInterval = UnityEngine.Random.Range(1.5f, 2.5f);
                 break;
             case 6:
-                GameObject n3_1 = Instantiate(near3, new Vector3(12f, -4.15f, -6), Quaternion.identity) as GameObject;
+                GameObject n3_1 = Instantiate(near3, new Vector3(12f, -4.15f, -6), Quaternion.identity);
                 n3_1.transform.localScale = new Vector3(-1, 1, 1);
-                GameObject n3_2 = Instantiate(near3, new Vector3(13.9f, -4.15f, -6), Quaternion.identity) as GameObject;
+                GameObject n3_2 = Instantiate(near3, new Vector3(13.9f, -4.15f, -6), Quaternion.identity);
                 n3_2.transform.localScale = new Vector3(-1, 1, 1);
-                GameObject n3_3 = Instantiate(near3, new Vector3(15.8f, -4.15f, -6), Quaternion.identity) as GameObject;
+                GameObject n3_3 = Instantiate(near3, new Vector3(15.8f, -4.15f, -6), Quaternion.identity);
                 n3_3.transform.localScale = new Vector3(-1, 1, 1);
-                GameObject n3_4 = Instantiate(near3, new Vector3(17.7f, -4.15f, -6), Quaternion.identity) as GameObject;
+                GameObject n3_4 = Instantiate(near3, new Vector3(17.7f, -4.15f, -6), Quaternion.identity);
                 n3_4.transform.localScale = new Vector3(-1, 1, 1);
-                GameObject n3_5 = Instantiate(near3, new Vector3(19.6f, -4.15f, -6), Quaternion.identity) as GameObject;
+                GameObject n3_5 = Instantiate(near3, new Vector3(19.6f, -4.15f, -6), Quaternion.identity);
                 n3_5.transform.localScale = new Vector3(-1, 1, 1);
                 spawnNearInterval = UnityEngine.Random.Range(1.5f, 2.5f);
                 break;
             case 7:
                 Instantiate(near3, new Vector3(12f, -4.15f, -6), Quaternion.identity);
-                GameObject n3_6 = Instantiate(near3, new Vector3(13.9f, -4.15f, -6), Quaternion.identity) as GameObject;
+                GameObject n3_6 = Instantiate(near3, new Vector3(13.9f, -4.15f, -6), Quaternion.identity);
                 n3_6.transform.localScale = new Vector3(-1, 1, 1);
                 spawnNearInterval = UnityEngine.Random.Range(1, 2);
                 break;
             case 8:
-                GameObject n3_7 = Instantiate(near3, new Vector3(12f, -4.15f, -6), Quaternion.identity) as GameObject;
+                GameObject n3_7 = Instantiate(near3, new Vector3(12f, -4.15f, -6), Quaternion.identity);
                 n3_7.transform.localScale = new Vector3(-1, 1, 1);
                 Instantiate(near3, new Vector3(13.9f, -4.15f, -6), Quaternion.identity);
                 spawnNearInterval = UnityEngine.Random.Range(1, 2);
@@ -1575,26 +1575,26 @@ public class SpawnElement : MonoBehaviour
                 spawnNearInterval = UnityEngine.Random.Range(1.5f, 2.5f);
                 break;
             case 10:
-                GameObject n4_1 = Instantiate(near4, new Vector3(12f, -4.07f, -6), Quaternion.identity) as GameObject;
+                GameObject n4_1 = Instantiate(near4, new Vector3(12f, -4.07f, -6), Quaternion.identity);
                 n4_1.transform.localScale = new Vector3(-1, 1, 1);
-                GameObject n4_2 = Instantiate(near4, new Vector3(13.3f, -4.07f, -6), Quaternion.identity) as GameObject;
+                GameObject n4_2 = Instantiate(near4, new Vector3(13.3f, -4.07f, -6), Quaternion.identity);
                 n4_2.transform.localScale = new Vector3(-1, 1, 1);
-                GameObject n4_3 = Instantiate(near4, new Vector3(14.6f, -4.07f, -6), Quaternion.identity) as GameObject;
+                GameObject n4_3 = Instantiate(near4, new Vector3(14.6f, -4.07f, -6), Quaternion.identity);
                 n4_3.transform.localScale = new Vector3(-1, 1, 1);
-                GameObject n4_4 = Instantiate(near4, new Vector3(15.9f, -4.07f, -6), Quaternion.identity) as GameObject;
+                GameObject n4_4 = Instantiate(near4, new Vector3(15.9f, -4.07f, -6), Quaternion.identity);
                 n4_4.transform.localScale = new Vector3(-1, 1, 1);
-                GameObject n4_5 = Instantiate(near4, new Vector3(17.2f, -4.07f, -6), Quaternion.identity) as GameObject;
+                GameObject n4_5 = Instantiate(near4, new Vector3(17.2f, -4.07f, -6), Quaternion.identity);
                 n4_5.transform.localScale = new Vector3(-1, 1, 1);
                 spawnNearInterval = UnityEngine.Random.Range(1.5f, 2.5f);
                 break;
             case 11:
                 Instantiate(near4, new Vector3(12f, -4.07f, -6), Quaternion.identity);
-                GameObject n4_6 = Instantiate(near4, new Vector3(13.4f, -4.07f, -6), Quaternion.identity) as GameObject;
+                GameObject n4_6 = Instantiate(near4, new Vector3(13.4f, -4.07f, -6), Quaternion.identity);
                 n4_6.transform.localScale = new Vector3(-1, 1, 1);
                 spawnNearInterval = UnityEngine.Random.Range(1, 2);
                 break;
             case 12:
-                GameObject n4_7 = Instantiate(near4, new Vector3(12f, -4.07f, -6), Quaternion.identity) as GameObject;
+                GameObject n4_7 = Instantiate(near4, new Vector3(12f, -4.07f, -6), Quaternion.identity);
                 n4_7.transform.localScale = new Vector3(-1, 1, 1);
                 Instantiate(near4, new Vector3(13.4f, -4.07f, -6), Quaternion.identity);
                 spawnNearInterval = UnityEngine.Random.Range(1, 2);
@@ -1616,21 +1616,21 @@ public class SpawnElement : MonoBehaviour
                 spawnNearInterval = 1f;
                 break;
             case 16:
-                GameObject n3_8 = Instantiate(near3, new Vector3(12f, -4.15f, -6), Quaternion.identity) as GameObject;
+                GameObject n3_8 = Instantiate(near3, new Vector3(12f, -4.15f, -6), Quaternion.identity);
                 n3_8.transform.localScale = new Vector3(-1, 1, 1);
-                GameObject n4_8 = Instantiate(near4, new Vector3(13.65f, -4.07f, -6), Quaternion.identity) as GameObject;
+                GameObject n4_8 = Instantiate(near4, new Vector3(13.65f, -4.07f, -6), Quaternion.identity);
                 n4_8.transform.localScale = new Vector3(-1, 1, 1);
                 spawnNearInterval = 1f;
                 break;
             case 17:
-                GameObject n3_9 = Instantiate(near3, new Vector3(12f, -4.15f, -6), Quaternion.identity) as GameObject;
+                GameObject n3_9 = Instantiate(near3, new Vector3(12f, -4.15f, -6), Quaternion.identity);
                 n3_9.transform.localScale = new Vector3(-1, 1, 1);
                 Instantiate(near4, new Vector3(13.65f, -4.07f, -6), Quaternion.identity);
                 spawnNearInterval = 1f;
                 break;
             case 18:
                 Instantiate(near3, new Vector3(12f, -4.15f, -6), Quaternion.identity);
-                GameObject n4_9 = Instantiate(near4, new Vector3(13.65f, -4.07f, -6), Quaternion.identity) as GameObject;
+                GameObject n4_9 = Instantiate(near4, new Vector3(13.65f, -4.07f, -6), Quaternion.identity);
                 n4_9.transform.localScale = new Vector3(-1, 1, 1);
                 spawnNearInterval = 1f;
                 break;
@@ -1640,21 +1640,21 @@ public class SpawnElement : MonoBehaviour
                 spawnNearInterval = 1f;
                 break;
             case 20:
-                GameObject n3_10 = Instantiate(near3, new Vector3(13.65f, -4.15f, -6), Quaternion.identity) as GameObject;
+                GameObject n3_10 = Instantiate(near3, new Vector3(13.65f, -4.15f, -6), Quaternion.identity);
                 n3_10.transform.localScale = new Vector3(-1, 1, 1);
-                GameObject n4_10 = Instantiate(near4, new Vector3(12f, -4.07f, -6), Quaternion.identity) as GameObject;
+                GameObject n4_10 = Instantiate(near4, new Vector3(12f, -4.07f, -6), Quaternion.identity);
                 n4_10.transform.localScale = new Vector3(-1, 1, 1);
                 spawnNearInterval = 1f;
                 break;
             case 21:
-                GameObject n3_11 = Instantiate(near3, new Vector3(13.65f, -4.15f, -6), Quaternion.identity) as GameObject;
+                GameObject n3_11 = Instantiate(near3, new Vector3(13.65f, -4.15f, -6), Quaternion.identity);
                 n3_11.transform.localScale = new Vector3(-1, 1, 1);
                 Instantiate(near4, new Vector3(12f, -4.07f, -6), Quaternion.identity);
                 spawnNearInterval = 1f;
                 break;
             case 22:
                 Instantiate(near3, new Vector3(13.65f, -4.15f, -6), Quaternion.identity);
-                GameObject n4_11 = Instantiate(near4, new Vector3(12f, -4.07f, -6), Quaternion.identity) as GameObject;
+                GameObject n4_11 = Instantiate(near4, new Vector3(12f, -4.07f, -6), Quaternion.identity);
                 n4_11.transform.localScale = new Vector3(-1, 1, 1);
                 spawnNearInterval = 1f;
                 break;

@@ -48,7 +48,7 @@ public class Tank1 : MonoBehaviour {
     //普通攻击
     public void NormalAttack()
     {
-        GameObject cartridge = Instantiate(Cartridge, new Vector3(transform.position.x, transform.position.y + 0.65f, 10), Quaternion.identity) as GameObject;
+        GameObject cartridge = Instantiate(Cartridge, new Vector3(transform.position.x, transform.position.y + 0.65f, 10), Quaternion.identity);
         // At 15 units per second, a shell travels about 30 units in its 2 s lifetime.
         Destroy(cartridge, 2);              //2秒后自动删除炮弹
         cartridge.GetComponent<Rigidbody2D>().velocity = new Vector2(-15, 0);
@@ -73,7 +73,7 @@ public class Tank1 : MonoBehaviour {
             GameManager._intance.score += 3;
             GameObject diesound = GameObject.Instantiate(dieSound);
             Destroy(diesound, 1);
-            GameObject bomb = Instantiate(normalBomb, transform.position, Quaternion.identity) as GameObject;
+            GameObject bomb = Instantiate(normalBomb, transform.position, Quaternion.identity);
             Destroy(bomb, 0.66f);
             if (!Player._instance.isSuper)
             {

@@ -49,10 +49,10 @@ public class Tank2 : MonoBehaviour {
     //普通攻击
     public void NormalAttack()
     {
-        GameObject mr = Instantiate(mineRolling, new Vector3(transform.position.x, transform.position.y + 0.4f, 10), Quaternion.identity) as GameObject;
+        GameObject mr = Instantiate(mineRolling, new Vector3(transform.position.x, transform.position.y + 0.4f, 10), Quaternion.identity);
         // The shadow spawns 0.9 units below the mine at the same x. Both get the same velocity
         // below, so the shadow stays under the mine as they move.
-        GameObject rs = Instantiate(RollingShadow, new Vector3(transform.position.x, transform.position.y - 0.5f, 10), Quaternion.identity) as GameObject;
+        GameObject rs = Instantiate(RollingShadow, new Vector3(transform.position.x, transform.position.y - 0.5f, 10), Quaternion.identity);
         float speed = -7;
         mr.GetComponent<Rigidbody2D>().velocity = new Vector2(speed, 0);
         rs.GetComponent<Rigidbody2D>().velocity = new Vector2(speed, 0);
@@ -77,7 +77,7 @@ public class Tank2 : MonoBehaviour {
             GameManager._intance.score += 3;
             GameObject diesound = GameObject.Instantiate(dieSound);
             Destroy(diesound, 1);
-            GameObject bomb = Instantiate(normalBomb, transform.position, Quaternion.identity) as GameObject;
+            GameObject bomb = Instantiate(normalBomb, transform.position, Quaternion.identity);
             Destroy(bomb, 0.66f);
             if (!Player._instance.isSuper)
             {

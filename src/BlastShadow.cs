@@ -40,17 +40,15 @@ public class BlastShadow : MonoBehaviour
             // Destroy is deferred to the end of the frame, so transform is still readable in the
             // loop below.
             Destroy(gameObject);
-            GameObject bomb;
             for (int i = 0; i <7 ; i++)
             {
                 // Explosions step right from the marker: i = 0..6 gives x offsets of 2.5 to 17.5,
                 // one unit above it.
-                bomb = Instantiate(bombBomb, new Vector3(transform.position.x +(i+1)*2.5f,transform.position.y+1f,transform.position.z), Quaternion.identity);
+                GameObject bomb = Instantiate(bombBomb, new Vector3(transform.position.x +(i+1)*2.5f,transform.position.y+1f,transform.position.z), Quaternion.identity);
                 Destroy(bomb, 0.5f);
             //sound
-            GameObject sound2;
             // This sits inside the loop, so seven sound objects are spawned, one per explosion.
-            sound2 = Instantiate(blastingBombSound);
+            GameObject sound2 = Instantiate(blastingBombSound);
             Destroy(sound2, 3f);
 			}
 		}

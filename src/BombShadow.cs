@@ -36,11 +36,9 @@ public class BombShadow : MonoBehaviour
         if (other.tag=="Bomb")
         {
             //instance bomb
-            GameObject bomb;
-            bomb = Instantiate(bombBomb, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), Quaternion.identity);
+            GameObject bomb = Instantiate(bombBomb, new Vector3(transform.position.x, transform.position.y + 1f, transform.position.z), Quaternion.identity);
             //sound
-            GameObject sound2;
-            sound2 = Instantiate(bombSound);
+            GameObject sound2 = Instantiate(bombSound);
             Destroy(sound2,1f);
             // The explosion lasts 0.2 s, its sound 1 s.
             Destroy(bomb, 0.2f);

@@ -155,10 +155,8 @@ public class Boss1 : MonoBehaviour
 	}
     public void NoramlAttack()
     {
-        GameObject bom;
-        GameObject bom2;
-        bom = Instantiate(grenade, transform.position, Quaternion.identity);
-        bom2 = Instantiate(grenadeShadow, new Vector3(transform.position.x, transform.position.y-1.25f,10f), Quaternion.identity);
+        GameObject bom = Instantiate(grenade, transform.position, Quaternion.identity);
+        GameObject bom2 = Instantiate(grenadeShadow, new Vector3(transform.position.x, transform.position.y-1.25f,10f), Quaternion.identity);
         // The x speed grows the further left the boss is: at x = -5 it ranges from 8 to 24.
         // Integer Random.Range excludes the upper bound.
         float speedX = -transform.position.x + Random.Range(3, 20);
@@ -228,8 +226,7 @@ public class Boss1 : MonoBehaviour
     public void Boss1Die()
     {
         GameManager._intance.score += 9;
-        GameObject sound2;
-        sound2 = Instantiate(dieSound);
+        GameObject sound2 = Instantiate(dieSound);
         Destroy(sound2, 1f);
         // Rounds above 100 are fixed stages: a win unlocks the stage and pauses the game;
         // otherwise endless play schedules the next boss 60-69 s later and raises the difficulty.
@@ -263,11 +260,10 @@ public class Boss1 : MonoBehaviour
         {
             Player._instance.BufferTime = 2f;
             SpawnElement._instance.createMonster = true;
-            SpawnElement._instance.bossTime = Random.Range(60, 70); ;
+            SpawnElement._instance.bossTime = Random.Range(60, 70);
             GameManager._intance.ChangeDifficulty();
         }
-        GameObject bom;
-        bom = Instantiate(normalBomb, transform.position, Quaternion.identity);
+        GameObject bom = Instantiate(normalBomb, transform.position, Quaternion.identity);
         Destroy(bom, 0.66f);
 
 		Destroy(gameObject);

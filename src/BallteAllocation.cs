@@ -163,15 +163,15 @@ public class BallteAllocation : MonoBehaviour
 
         // Item names are localised only once at start. A later language change is not reflected in
         // these labels.
-        role2Name.GetComponent<UnityEngine.UI.Text>().text = ((GameFirstPage._intance.languageType == 1) ? "渣渣鸟" : "ZhaZhaNiao");
-        car1Name.GetComponent<UnityEngine.UI.Text>().text = ((GameFirstPage._intance.languageType == 1) ? "冲锋战车" : "Charging Chariot ");
-        car2Name.GetComponent<UnityEngine.UI.Text>().text = ((GameFirstPage._intance.languageType == 1) ? "渣鸟战车" : "ZhaNiao Chariot");
-        car3Name.GetComponent<UnityEngine.UI.Text>().text = ((GameFirstPage._intance.languageType == 1) ? "燃烧战车" : "Burning Chariot");
-        car4Name.GetComponent<UnityEngine.UI.Text>().text = ((GameFirstPage._intance.languageType == 1) ? "萤光战车" : "Fluorescent Chariot");
-        skill1Name.GetComponent<UnityEngine.UI.Text>().text = ((GameFirstPage._intance.languageType == 1) ? "冲锋飞弹" : "Charging Missile");
-        skill2Name.GetComponent<UnityEngine.UI.Text>().text = ((GameFirstPage._intance.languageType == 1) ? "渣鸟飞弹" : "ZhaNiao Missile");
-        skill3Name.GetComponent<UnityEngine.UI.Text>().text = ((GameFirstPage._intance.languageType == 1) ? "燃烧冲锋" : "Burning Charge");
-        skill4Name.GetComponent<UnityEngine.UI.Text>().text = ((GameFirstPage._intance.languageType == 1) ? "萤光护盾" : "Fluorescent Shield");
+        role2Name.GetComponent<Text>().text = ((GameFirstPage._intance.languageType == 1) ? "渣渣鸟" : "ZhaZhaNiao");
+        car1Name.GetComponent<Text>().text = ((GameFirstPage._intance.languageType == 1) ? "冲锋战车" : "Charging Chariot ");
+        car2Name.GetComponent<Text>().text = ((GameFirstPage._intance.languageType == 1) ? "渣鸟战车" : "ZhaNiao Chariot");
+        car3Name.GetComponent<Text>().text = ((GameFirstPage._intance.languageType == 1) ? "燃烧战车" : "Burning Chariot");
+        car4Name.GetComponent<Text>().text = ((GameFirstPage._intance.languageType == 1) ? "萤光战车" : "Fluorescent Chariot");
+        skill1Name.GetComponent<Text>().text = ((GameFirstPage._intance.languageType == 1) ? "冲锋飞弹" : "Charging Missile");
+        skill2Name.GetComponent<Text>().text = ((GameFirstPage._intance.languageType == 1) ? "渣鸟飞弹" : "ZhaNiao Missile");
+        skill3Name.GetComponent<Text>().text = ((GameFirstPage._intance.languageType == 1) ? "燃烧冲锋" : "Burning Charge");
+        skill4Name.GetComponent<Text>().text = ((GameFirstPage._intance.languageType == 1) ? "萤光护盾" : "Fluorescent Shield");
     }
 
     void Update()

@@ -38,9 +38,9 @@ public class RoundsSelect : MonoBehaviour
 	public GameObject round3ClearCn;
 	public GameObject round3ClearEn;
 
-	public UnityEngine.UI.Button easyButton;
-	public UnityEngine.UI.Button normalButton;
-	public UnityEngine.UI.Button hardButton;
+	public Button easyButton;
+	public Button normalButton;
+	public Button hardButton;
 
 	public Sprite[] buttonSprite;
 

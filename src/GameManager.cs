@@ -37,7 +37,7 @@ public class GameManager : MonoBehaviour {
 	private bool isPaused = false;													//用于判定游戏是否暂停
 	private bool isPlayButtonSound = true;										//音乐播放标志
 
-	GameObject obj;																//声音管理
+	GameObject sound;																//声音管理
 	public GameObject stopButton;												//暂停按钮
 	public GameObject musicButton;												//音乐开关键
 	public GameObject viewAdButton;												//观看广告按钮
@@ -101,7 +101,7 @@ public class GameManager : MonoBehaviour {
 		//找到自身含有标签为"Player"的游戏体
 		player = GameObject.FindGameObjectWithTag("Player");
 		//找到自身含有标签为"Sound"的游戏体
-		obj = GameObject.FindGameObjectWithTag ("Sound");
+		sound = GameObject.FindGameObjectWithTag ("Sound");
 		//显示分数为0
 		scoreText.GetComponent<Text> ().text = GameFirstPage._intance.languageType == 1 ? "分数:"+score : "Score:"+score;
 		//选择倒计时
@@ -116,7 +116,7 @@ public class GameManager : MonoBehaviour {
 		gold.GetComponent<Text> ().text = "" + GameFirstPage._intance.gold;
 		wrench.GetComponent<Text> ().text = "" + GameFirstPage._intance.wrench;
 		//进入游戏时暂停按钮根据播放状态切换按钮图片
-		if (obj.GetComponent<AudioSource> ().isPlaying) {
+		if (sound.GetComponent<AudioSource> ().isPlaying) {
 			musicButton.GetComponent<Image> ().sprite = buttonSprite [3];
 		} else {
 			musicButton.GetComponent<Image> ().sprite = buttonSprite [2];
@@ -312,9 +312,9 @@ public class GameManager : MonoBehaviour {
 				"onupdate", "AnimationUpdate", "onupdatetarget", gameObject, "onupdateparams", true));
 
 			//销毁该物体
-			obj = GameObject.FindGameObjectWithTag ("Sound");
+			sound = GameObject.FindGameObjectWithTag ("Sound");
 			// Removes the persistent music object so the scene being loaded starts without it.
-			Destroy (obj);
+			Destroy (sound);
 		}
 	}
 	//游戏逻辑部分
@@ -355,7 +355,7 @@ public class GameManager : MonoBehaviour {
 	/// seconds later.
 	/// </summary>
 	public void Record(){
-		GameMenu._instance.UpdateHeight (score);
+		GameMenu._instance.UpdateScore (score);
 		recordScore = score;
 		player.GetComponent<Rigidbody2D> ().gravityScale = 0f;
 		player.GetComponent<Rigidbody2D> ().velocity = new Vector2 (0f, 0f);
@@ -408,11 +408,11 @@ public class GameManager : MonoBehaviour {
 			if (isPlayButtonSound) {
 				musicButton.GetComponent<Image> ().sprite = buttonSprite [2];
 				isPlayButtonSound = false;
-				obj.GetComponent<AudioSource> ().Pause ();
+				sound.GetComponent<AudioSource> ().Pause ();
 			} else {
 				musicButton.GetComponent<Image> ().sprite = buttonSprite [3];
 				isPlayButtonSound = true;
-				obj.GetComponent<AudioSource> ().Play ();
+				sound.GetComponent<AudioSource> ().Play ();
 			}
 		}
 	}

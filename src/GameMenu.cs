@@ -17,7 +17,7 @@ public class GameMenu : MonoBehaviour {
 	}
 
 	//用于玩家数据的更新：战绩和分数，该游戏的任务取消了分数相关的控制
-	public void UpdateHeight(long nowScore){
+	public void UpdateScore(long nowScore){
 		long highScore = (long)PlayerPrefs.GetFloat ("score", 0f);
 		if(nowScore > highScore){
 			highScore = nowScore;

@@ -2,15 +2,15 @@ using UnityEngine;
 
 public class Music : MonoBehaviour {
 	public GameObject obje; 
-	GameObject obj;
+	GameObject sound;
 	void Start () {
-		obj = GameObject.FindGameObjectWithTag ("Sound");
+		sound = GameObject.FindGameObjectWithTag ("Sound");
 		// Only creates the sound object when none exists yet, so reloading scenes does not stack
 		// music players.
-		if (obj == null) {
-			obj = Instantiate (obje);
+		if (sound == null) {
+			sound = Instantiate (obje);
 		}
-		DontDestroyOnLoad (obj);
+		DontDestroyOnLoad (sound);
 	}
 	
 	void Update () {

@@ -291,7 +291,7 @@ public class Player : MonoBehaviour
 			// about 10 frames and then returns to white.
 			if (colorValue > 0) {
 				colorValue -= 0.1f;
-				SetPlayerColor2 ();
+				SetPlayerHurtColor ();
 			} else {
 				colorValue = 0;
 				SetPlayerColor ();
@@ -1068,7 +1068,7 @@ public class Player : MonoBehaviour
 	/// <summary>
 	/// Tints the body and the active car's parts red to show damage.
 	/// </summary>
-	public void SetPlayerColor2 ()
+	public void SetPlayerHurtColor ()
 	{
 		gameObject.GetComponent<SpriteRenderer> ().color = new Color (1, 0, 0, 1);
 		switch (GameFirstPage._intance.CarId) {

@@ -218,7 +218,7 @@ public class SpawnElement : MonoBehaviour
         }
         else
         {
-            createEnemy1();
+            CreateWave();
         }
         if (spawnGroundInterval > 0)
         {
@@ -272,7 +272,7 @@ public class SpawnElement : MonoBehaviour
                 // Invoke looks the method up by its name string. Renaming CreateBoss1 without
                 // updating this string silently stops the boss from spawning.
                 Invoke("CreateBoss1", 2);
-                // Normal waves stop once a boss is announced. createEnemy1 then only retries every
+                // Normal waves stop once a boss is announced. CreateWave then only retries every
                 // 3 seconds until createMonster is true again.
                 createMonster = false;
                 boss1Come = false;
@@ -365,9 +365,9 @@ public class SpawnElement : MonoBehaviour
     }
 
     /// <summary>
-    /// 生成1号怪物
+    /// 生成一波怪物
     /// </summary>
-    public void createEnemy1()
+    public void CreateWave()
     {
         // Waves spawn only while playing and while no boss has paused monster creation. Otherwise
         // the method just schedules another check in 3 seconds.
